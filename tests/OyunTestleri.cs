@@ -4,8 +4,28 @@ using Xunit;
 // The engine's state is static: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+// Each test plays the start's own scenes through its commands, with progress in a file of its own.
 public class OyunTestleri
 {
+	readonly Oyun oyun = new Oyun();
+
+	public OyunTestleri()
+	{
+		PreviewLabs.PlayerPrefs.path = System.IO.Path.GetTempFileName();
+		AndroidJavaClass.calls.Clear();
+	}
+
+	void Oyna(params string[] komutlar)
+	{
+		foreach (var komut in komutlar)
+			oyun.Komut(komut);
+	}
+
+	static WheelCollider Teker(string ad)
+	{
+		return (WheelCollider)GameObject.Find(ad).GetComponent(typeof(WheelCollider));
+	}
+
 	[Fact]
 	public void DorseninAgirlikMerkeziKayar()
 	{
@@ -15,5 +35,16 @@ public class OyunTestleri
 		dorse.AddComponent(typeof(tirkasasiagırlıkmerkezi));
 		Engine.Frame();
 		Assert.Equal(new Vector3(0, -0.25f, -19.55f), ((Rigidbody)dorse.GetComponent(typeof(Rigidbody))).centerOfMass);
+	}
+
+	[Fact]
+	public void GazOnTekerleriIkiBinIkiYuzDevreKadarItar()
+	{
+		oyun.Yukle("a1");
+		Oyna("down 0 750 50", "wait 0.02");
+		Assert.Equal(57.5f, Teker("FrontLeftWheel").motorTorque);
+		Assert.Equal(57.5f, Teker("FrontRightWheel").motorTorque);
+		Oyna("rpm 400", "wait 0.02");
+		Assert.Equal(0, Teker("FrontLeftWheel").motorTorque);
 	}
 }
