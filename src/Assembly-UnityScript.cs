@@ -410,22 +410,7 @@ public class harekettir : MonoBehaviour
 		{
 			Time.timeScale = 0;
 			GUI.Box(new Rect(0, 0, width, height), string.Empty);
-			if (PreviewLabs.PlayerPrefs.HasKey("kacacik3"))
-			{
-				// Progress is advanced only when this level is the furthest unlocked, so replaying
-				// an older level never lowers it. Scene names are a letter followed by a number,
-				// e.g. "c4" stores "c5".
-				if (PreviewLabs.PlayerPrefs.GetString("kacacik3") == Application.loadedLevelName.ToString())
-				{
-					PreviewLabs.PlayerPrefs.SetString("kacacik3", "c" + (int.Parse(Application.loadedLevelName.ToString().Substring(1, Application.loadedLevelName.ToString().Length - 1)) + 1).ToString());
-					PreviewLabs.PlayerPrefs.Flush();
-				}
-			}
-			else
-			{
-				PreviewLabs.PlayerPrefs.SetString("kacacik3", "c" + (int.Parse(Application.loadedLevelName.ToString().Substring(1, Application.loadedLevelName.ToString().Length - 1)) + 1).ToString());
-				PreviewLabs.PlayerPrefs.Flush();
-			}
+			ilerlemeyikaydet();
 			GUI.Label(new Rect(0, height / 20, width, height / 8), "COMPLETED IN " + (ilksayi - sayigeri).ToString() + " SECONDS");
 			if (GUI.Button(new Rect(width / 4, height / 6, width / 2, height / 6), "Next Level"))
 			{
@@ -533,6 +518,28 @@ public class harekettir : MonoBehaviour
 				GUIUtility.RotateAroundPivot((float)direksiyonaci, new Vector2(height / 4, Screen.height - height / 4));
 				GUI.DrawTexture(new Rect(0, height / 2, height / 2, height / 2), direksiyon);
 			}
+		}
+	}
+	/// <summary>
+	/// Saves the group's progress on completion; the vehicles of the other groups keep theirs under their own keys.
+	/// </summary>
+	public virtual void ilerlemeyikaydet()
+	{
+		if (PreviewLabs.PlayerPrefs.HasKey("kacacik3"))
+		{
+			// Progress is advanced only when this level is the furthest unlocked, so replaying
+			// an older level never lowers it. Scene names are a letter followed by a number,
+			// e.g. "c4" stores "c5".
+			if (PreviewLabs.PlayerPrefs.GetString("kacacik3") == Application.loadedLevelName.ToString())
+			{
+				PreviewLabs.PlayerPrefs.SetString("kacacik3", "c" + (int.Parse(Application.loadedLevelName.ToString().Substring(1, Application.loadedLevelName.ToString().Length - 1)) + 1).ToString());
+				PreviewLabs.PlayerPrefs.Flush();
+			}
+		}
+		else
+		{
+			PreviewLabs.PlayerPrefs.SetString("kacacik3", "c" + (int.Parse(Application.loadedLevelName.ToString().Substring(1, Application.loadedLevelName.ToString().Length - 1)) + 1).ToString());
+			PreviewLabs.PlayerPrefs.Flush();
 		}
 	}
 	public virtual void p1onay()

@@ -47,4 +47,29 @@ public class OyunTestleri
 		Oyna("rpm 400", "wait 0.02");
 		Assert.Equal(0, Teker("FrontLeftWheel").motorTorque);
 	}
+
+	void Bitir(string seviye)
+	{
+		oyun.Yukle(seviye);
+		Oyna("enter bar1", "enter bar2");
+	}
+
+	[Fact]
+	public void BitenSeviyeIlerlemeyiKendiAnahtarinaKaydederVeHicDusurmez()
+	{
+		PreviewLabs.PlayerPrefs.SetInt("kacacik", 2);
+		PreviewLabs.PlayerPrefs.SetString("kacacik3", "c3");
+		Bitir("a2");
+		Assert.Equal(3, PreviewLabs.PlayerPrefs.GetInt("kacacik"));
+		Oyna("down 0 400 120", "up 0");
+		Assert.Equal("Menu", Application.loadedLevelName);
+		Assert.Null(GameObject.Find("k2"));
+		Assert.Null(GameObject.Find("k3"));
+		Assert.NotNull(GameObject.Find("k4"));
+		Bitir("b1");
+		Bitir("b1");
+		Assert.Equal("b2", PreviewLabs.PlayerPrefs.GetString("kacacik2"));
+		Bitir("c1");
+		Assert.Equal("c3", PreviewLabs.PlayerPrefs.GetString("kacacik3"));
+	}
 }
