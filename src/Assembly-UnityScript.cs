@@ -520,6 +520,11 @@ public class harekettir : MonoBehaviour
 			}
 		}
 	}
+	// The body hitting anything crashes the vehicle.
+	new public virtual void OnCollisionEnter()
+	{
+		kaza = true;
+	}
 	/// <summary>
 	/// Saves the group's progress on completion; the vehicles of the other groups keep theirs under their own keys.
 	/// </summary>

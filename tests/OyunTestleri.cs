@@ -72,4 +72,16 @@ public class OyunTestleri
 		Bitir("c1");
 		Assert.Equal("c3", PreviewLabs.PlayerPrefs.GetString("kacacik3"));
 	}
+
+	[Fact]
+	public void CarpanAracDururVeSeviyeBastanAlinir()
+	{
+		oyun.Yukle("c1");
+		Oyna("hit", "down 0 750 50", "wait 0.02", "up 0");
+		Assert.Contains("label CRASHED", GUI.drawn);
+		Assert.Equal(0, Teker("FrontLeftWheel").motorTorque);
+		Oyna("down 0 400 360", "up 0", "down 0 750 50", "wait 0.02");
+		Assert.Contains("com.valvaren.drivingsimulator.AdMob.AdMobPatlat", AndroidJavaClass.calls);
+		Assert.Equal(57.5f, Teker("FrontLeftWheel").motorTorque);
+	}
 }
