@@ -39,7 +39,7 @@ public class OyunTestleri
 	}
 
 	[Fact]
-	public void GazOnTekerleriIkiBinIkiYuzDevreKadarItar()
+	public void GazOnTekerleriBinIkiYuzDevreyeKadarItar()
 	{
 		oyun.Yukle("a1");
 		Oyna("down 0 750 50", "wait 0.02");
