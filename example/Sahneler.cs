@@ -95,9 +95,9 @@ public static class Sahneler
 		((GUIText)sure.GetComponent(typeof(GUIText))).text = "60";
 		for (int i = 1; i <= 2; i++)
 		{
-			string betik = "parkcubuklari" + (2 * (harf - 'a') + i);
-			var cubuk = Nesne("bar" + i, new Vector3(0, 0, 10 * i), typeof(Collider), typeof(harekettir).Assembly.GetType(betik));
-			typeof(harekettir).Assembly.GetType(betik).GetField("araba").SetValue(cubuk.GetComponent(betik), araba);
+			var betik = typeof(harekettir).Assembly.GetType("parkcubuklari" + (2 * (harf - 'a') + i));
+			var cubuk = Nesne("bar" + i, new Vector3(0, 0, 10 * i), typeof(Collider), betik);
+			betik.GetField("araba").SetValue(cubuk.GetComponent(betik), araba);
 		}
 		if (harf == 'c')
 			Nesne("dorse", new Vector3(0, 0, -10), typeof(Rigidbody), typeof(tirkasasiagırlıkmerkezi));

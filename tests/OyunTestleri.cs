@@ -68,8 +68,10 @@ public class OyunTestleri
 		Assert.Null(GameObject.Find("k3"));
 		Assert.NotNull(GameObject.Find("k4"));
 		Bitir("b1");
-		Bitir("b1");
 		Assert.Equal("b2", PreviewLabs.PlayerPrefs.GetString("kacacik2"));
+		System.IO.File.Delete(PreviewLabs.PlayerPrefs.path);
+		Bitir("b1");
+		Assert.False(System.IO.File.Exists(PreviewLabs.PlayerPrefs.path));
 		Bitir("c1");
 		Assert.Equal("c3", PreviewLabs.PlayerPrefs.GetString("kacacik3"));
 	}
