@@ -76,12 +76,12 @@ public class harekettir : MonoBehaviour
 		InvokeRepeating("gerisayim", 1, 1);
 		// The countdown label's starting text must parse as an integer; it is both the live
 		// counter and the start value used to report the finishing time.
-		sayigeri = int.Parse(countdown.text.ToString());
-		ilksayi = int.Parse(countdown.text.ToString());
+		sayigeri = int.Parse(countdown.text);
+		ilksayi = int.Parse(countdown.text);
 	}
 	new public virtual void Awake()
 	{
-		countdown = (GameObject.FindWithTag("Finish").GetComponent(typeof(GUIText)) as GUIText);
+		countdown = GameObject.FindWithTag("Finish").GetComponent(typeof(GUIText)) as GUIText;
 		Time.timeScale = 1;
 	}
 	new public virtual void FixedUpdate()
@@ -417,13 +417,13 @@ public class harekettir : MonoBehaviour
 					javaClass7.CallStatic("AdMobPatlat", new object[0]);
 				// Next level is the same letter with the number plus one; a scene of that name
 				// must exist after the last level.
-				Application.LoadLevel(Application.loadedLevelName.ToString().Substring(0, 1) + (int.Parse(Application.loadedLevelName.ToString().Substring(1, Application.loadedLevelName.ToString().Length - 1)) + 1).ToString());
+				Application.LoadLevel(Application.loadedLevelName.Substring(0, 1) + (int.Parse(Application.loadedLevelName.Substring(1, Application.loadedLevelName.Length - 1)) + 1).ToString());
 			}
 			if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Restart Level"))
 			{
 				if ((!PreviewLabs.PlayerPrefs.HasKey("reklamlarsilindimi")))
 					javaClass7.CallStatic("AdMobPatlat", new object[0]);
-				Application.LoadLevel(Application.loadedLevelName.ToString());
+				Application.LoadLevel(Application.loadedLevelName);
 			}
 			if (GUI.Button(new Rect(width / 4, height / 12 * 8, width / 2, height / 6), "Main Menu"))
 			{
@@ -442,7 +442,7 @@ public class harekettir : MonoBehaviour
 				{
 					if ((!PreviewLabs.PlayerPrefs.HasKey("reklamlarsilindimi")))
 						javaClass7.CallStatic("AdMobPatlat", new object[0]);
-					Application.LoadLevel(Application.loadedLevelName.ToString());
+					Application.LoadLevel(Application.loadedLevelName);
 				}
 				if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Main Menu"))
 				{
@@ -465,7 +465,7 @@ public class harekettir : MonoBehaviour
 					{
 						if ((!PreviewLabs.PlayerPrefs.HasKey("reklamlarsilindimi")))
 							javaClass7.CallStatic("AdMobPatlat", new object[0]);
-						Application.LoadLevel(Application.loadedLevelName.ToString());
+						Application.LoadLevel(Application.loadedLevelName);
 						pausemi = false;
 					}
 					if (GUI.Button(new Rect(width / 4, height / 12 * 8, width / 2, height / 6), "Main Menu"))
@@ -487,7 +487,7 @@ public class harekettir : MonoBehaviour
 						{
 							if ((!PreviewLabs.PlayerPrefs.HasKey("reklamlarsilindimi")))
 								javaClass7.CallStatic("AdMobPatlat", new object[0]);
-							Application.LoadLevel(Application.loadedLevelName.ToString());
+							Application.LoadLevel(Application.loadedLevelName);
 						}
 						if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Main Menu"))
 						{
@@ -534,15 +534,15 @@ public class harekettir : MonoBehaviour
 			// Progress is advanced only when this level is the furthest unlocked, so replaying
 			// an older level never lowers it. Scene names are a letter followed by a number,
 			// e.g. "c4" stores "c5".
-			if (PreviewLabs.PlayerPrefs.GetString("kacacik3") == Application.loadedLevelName.ToString())
+			if (PreviewLabs.PlayerPrefs.GetString("kacacik3") == Application.loadedLevelName)
 			{
-				PreviewLabs.PlayerPrefs.SetString("kacacik3", "c" + (int.Parse(Application.loadedLevelName.ToString().Substring(1, Application.loadedLevelName.ToString().Length - 1)) + 1).ToString());
+				PreviewLabs.PlayerPrefs.SetString("kacacik3", "c" + (int.Parse(Application.loadedLevelName.Substring(1, Application.loadedLevelName.Length - 1)) + 1).ToString());
 				PreviewLabs.PlayerPrefs.Flush();
 			}
 		}
 		else
 		{
-			PreviewLabs.PlayerPrefs.SetString("kacacik3", "c" + (int.Parse(Application.loadedLevelName.ToString().Substring(1, Application.loadedLevelName.ToString().Length - 1)) + 1).ToString());
+			PreviewLabs.PlayerPrefs.SetString("kacacik3", "c" + (int.Parse(Application.loadedLevelName.Substring(1, Application.loadedLevelName.Length - 1)) + 1).ToString());
 			PreviewLabs.PlayerPrefs.Flush();
 		}
 	}
@@ -595,8 +595,7 @@ public class kilitayari : MonoBehaviour
 	string kacacik3 = "c1";
 	new public virtual void Awake()
 	{
-		var d = true;
-		if (PreviewLabs.PlayerPrefs.HasKey("kacacik") == d)
+		if (PreviewLabs.PlayerPrefs.HasKey("kacacik"))
 		{
 			kacacik = PreviewLabs.PlayerPrefs.GetInt("kacacik");
 			PreviewLabs.PlayerPrefs.Flush();
@@ -608,22 +607,22 @@ public class kilitayari : MonoBehaviour
 				GameObject.Find("k" + a.ToString()).active = false;
 			}
 		}
-		if (PreviewLabs.PlayerPrefs.HasKey("kacacik2") == d)
+		if (PreviewLabs.PlayerPrefs.HasKey("kacacik2"))
 		{
 			kacacik2 = PreviewLabs.PlayerPrefs.GetString("kacacik2");
 			PreviewLabs.PlayerPrefs.Flush();
 			// Stored values are a letter followed by a number; the number after the first
 			// character sets how many "kb" locks are removed.
-			for (int b = 2; b <= int.Parse(kacacik2.ToString().Substring(1, kacacik2.ToString().Length - 1)); b++)
+			for (int b = 2; b <= int.Parse(kacacik2.Substring(1, kacacik2.Length - 1)); b++)
 			{
 				GameObject.Find("kb" + b.ToString()).active = false;
 			}
 		}
-		if (PreviewLabs.PlayerPrefs.HasKey("kacacik3") == d)
+		if (PreviewLabs.PlayerPrefs.HasKey("kacacik3"))
 		{
 			kacacik3 = PreviewLabs.PlayerPrefs.GetString("kacacik3");
 			PreviewLabs.PlayerPrefs.Flush();
-			for (int c = 2; c <= int.Parse(kacacik3.ToString().Substring(1, kacacik3.ToString().Length - 1)); c++)
+			for (int c = 2; c <= int.Parse(kacacik3.Substring(1, kacacik3.Length - 1)); c++)
 			{
 				GameObject.Find("kc" + c.ToString()).active = false;
 			}
@@ -682,8 +681,7 @@ public class menuhareket : MonoBehaviour
 			if (deger == 0)
 			{
 				RaycastHit hit;
-				hit = new RaycastHit();
-				Ray ray = kamera.ScreenPointToRay(new Vector3(Input.GetTouch(0).position.x, (Input.GetTouch(0)).position.y, 0));
+				Ray ray = kamera.ScreenPointToRay(new Vector3(Input.GetTouch(0).position.x, Input.GetTouch(0).position.y, 0));
 				if (Physics.Raycast(ray, out hit, 300))
 				{
 					if (hit.collider.gameObject.name == "43")
@@ -744,7 +742,7 @@ public class menuhareket : MonoBehaviour
 													// Any other object hit is taken as a scene name and
 													// loaded, so level panels must be named after their
 													// scenes.
-													Application.LoadLevel(hit.collider.gameObject.name.ToString());
+													Application.LoadLevel(hit.collider.gameObject.name);
 												}
 											}
 										}
