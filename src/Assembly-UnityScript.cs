@@ -62,7 +62,7 @@ public class harekettir : MonoBehaviour
 	public float MinEngineRPM = 1000.0f;
 	private float EngineRPM;
 	AndroidJavaClass javaClass7;
-	new public virtual void Start()
+	public virtual void Start()
 	{
 		rigidbody.centerOfMass = rigidbody.centerOfMass + new Vector3(0, -0.25f, -19.55f);
 		if ((!PreviewLabs.PlayerPrefs.HasKey("reklamlarsilindimi")))
@@ -79,15 +79,15 @@ public class harekettir : MonoBehaviour
 		sayigeri = int.Parse(countdown.text);
 		ilksayi = int.Parse(countdown.text);
 	}
-	new public virtual void Awake()
+	public virtual void Awake()
 	{
 		countdown = GameObject.FindWithTag("Finish").GetComponent(typeof(GUIText)) as GUIText;
 		Time.timeScale = 1;
 	}
-	new public virtual void FixedUpdate()
+	public virtual void FixedUpdate()
 	{
 	}
-	new public virtual void Update()
+	public virtual void Update()
 	{
 		if (!suredoldumu && !pausemi && !kaza)
 		{
@@ -398,7 +398,7 @@ public class harekettir : MonoBehaviour
 			}
 		}
 	}
-	new public virtual void OnGUI()
+	public virtual void OnGUI()
 	{
 		var width = Screen.width;
 		var height = Screen.height;
@@ -520,7 +520,7 @@ public class harekettir : MonoBehaviour
 		}
 	}
 	// The body hitting anything crashes the vehicle.
-	new public virtual void OnCollisionEnter()
+	public virtual void OnCollisionEnter()
 	{
 		kaza = true;
 	}
@@ -593,7 +593,7 @@ public class kilitayari : MonoBehaviour
 	int kacacik = 1;
 	string kacacik2 = "b1";
 	string kacacik3 = "c1";
-	new public virtual void Awake()
+	public virtual void Awake()
 	{
 		if (PreviewLabs.PlayerPrefs.HasKey("kacacik"))
 		{
@@ -655,7 +655,7 @@ public class menuhareket : MonoBehaviour
 	public GameObject ucuncuyer;
 	public GameObject dorduncuyer;
 	public GameObject besinciyer;
-	new public virtual void Start()
+	public virtual void Start()
 	{
 		nereyebakcak = ilkyer;
 		hangisi = kamerayeri1;
@@ -667,7 +667,7 @@ public class menuhareket : MonoBehaviour
 			javaClass3.CallStatic("AdMobReklamAc", new object[0]);
 		}
 	}
-	new public virtual void Update()
+	public virtual void Update()
 	{
 		// Each frame the camera eases its rotation toward the target panel and its position toward
 		// the chosen anchor; the higher rotation factor makes it turn faster than it travels.
@@ -767,10 +767,10 @@ public class menuhareket : MonoBehaviour
 [System.Serializable]
 public class menuscript : MonoBehaviour
 {
-	new public virtual void Start()
+	public virtual void Start()
 	{
 	}
-	new public virtual void Update()
+	public virtual void Update()
 	{
 	}
 	public virtual void Main()
@@ -782,7 +782,7 @@ public class parkcubuklari1 : MonoBehaviour
 {
 	hareket script;
 	public GameObject araba;
-	new public virtual void Start()
+	public virtual void Start()
 	{
 		script = (hareket)araba.GetComponent("hareket");
 	}
@@ -790,11 +790,11 @@ public class parkcubuklari1 : MonoBehaviour
 	/// Trigger entry and exit toggle this bar's flag on the car script; completion needs both bars'
 	/// flags true together.
 	/// </summary>
-	new public virtual void OnTriggerEnter()
+	public virtual void OnTriggerEnter()
 	{
 		script.p1onay();
 	}
-	new public virtual void OnTriggerExit()
+	public virtual void OnTriggerExit()
 	{
 		script.p1iptal();
 	}
@@ -807,15 +807,15 @@ public class parkcubuklari2 : MonoBehaviour
 {
 	hareket script;
 	public GameObject araba;
-	new public virtual void Start()
+	public virtual void Start()
 	{
 		script = (hareket)araba.GetComponent("hareket");
 	}
-	new public virtual void OnTriggerEnter()
+	public virtual void OnTriggerEnter()
 	{
 		script.p2onay();
 	}
-	new public virtual void OnTriggerExit()
+	public virtual void OnTriggerExit()
 	{
 		script.p2iptal();
 	}
