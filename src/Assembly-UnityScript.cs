@@ -222,9 +222,8 @@ public class harekettir : MonoBehaviour
 									// Horizontal drag across the full screen width turns the
 									// camera rig by 400 degrees, e.g. a drag of half the width
 									// adds 200 degrees to the start angle.
-									double a = kamerailkx + (dokunan.position.x - kamerailkdokunmax) / Screen.width * 400.0f;
 									Vector3 b = kamerakuresi.transform.localEulerAngles;
-									b.z = (float)a;
+									b.z = (float)(kamerailkx + (dokunan.position.x - kamerailkdokunmax) / Screen.width * 400.0f);
 									kamerakuresi.transform.localEulerAngles = b;
 									// Vertical drag tilts at 400 degrees per screen height,
 									// clamped to 20..70 degrees so the camera stays between a low

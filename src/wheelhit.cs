@@ -6,7 +6,7 @@ public class wheelhit : MonoBehaviour
 {
 		
 	public virtual void  FixedUpdate (){
-		WheelHit hit = new WheelHit();
+		WheelHit hit;
         WheelCollider wheel = GetComponent(typeof(WheelCollider)) as WheelCollider;
 		// The ground is matched by the exact object name "su"; renaming it turns off the water
 		// grip loss.
@@ -14,14 +14,12 @@ public class wheelhit : MonoBehaviour
 		{
 			// On water, forward grip drops to a tenth of the dry 0.2 and sideways grip to 1% of
 			// the dry 0.5.
-			float stiffness = 0.02f;
 			WheelFrictionCurve fFriction = wheel.forwardFriction;
-			fFriction.stiffness = stiffness;
+			fFriction.stiffness = 0.02f;
 			wheel.forwardFriction = fFriction;
 			
-			float stiffness2 = 0.005f;
 			WheelFrictionCurve sFriction = wheel.sidewaysFriction;
-			sFriction.stiffness = stiffness2;
+			sFriction.stiffness = 0.005f;
 			wheel.sidewaysFriction = sFriction;
 			
 		}
@@ -29,15 +27,13 @@ public class wheelhit : MonoBehaviour
 		{
 			// Dry values are written every physics step, so grip comes back as soon as the wheel
 			// leaves water.
-			float stiffness3 = 0.2f;
-			WheelFrictionCurve fFriction3 = wheel.forwardFriction;
-			fFriction3.stiffness = stiffness3;
-			wheel.forwardFriction = fFriction3;
+			WheelFrictionCurve fFriction = wheel.forwardFriction;
+			fFriction.stiffness = 0.2f;
+			wheel.forwardFriction = fFriction;
 			
-			float stiffness4 = 0.5f;
-			WheelFrictionCurve sFriction4 = wheel.sidewaysFriction;
-			sFriction4.stiffness = stiffness4;
-			wheel.sidewaysFriction = sFriction4;
+			WheelFrictionCurve sFriction = wheel.sidewaysFriction;
+			sFriction.stiffness = 0.5f;
+			wheel.sidewaysFriction = sFriction;
 		}
 	}
 	
